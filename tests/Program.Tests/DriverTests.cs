@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using database;
 using odp;
+using msclr;
 using Oracle.DataAccess.Client;
 using Oracle.DataAccess.Types;
 using std;
@@ -255,13 +256,13 @@ namespace Program.Tests
             Module1.AllocDependencyHandle((ae*)&command);
             Module1.AllocDependencyHandle((ae*)&reader);
             Assert.True(Module1.IsCommandNull((fl*)&command));
-            Assert.Null(Module1.GetCommandBoolString((fl*)&command));
+            Assert.Same(_detail_class._safe_false, Module1.GetCommandBoolString((fl*)&command));
             Assert.True(Module1.IsDataReaderNull((hj*)&reader));
 
             Module1.AssignCommandHandle((fl*)&command, new OracleCommand());
             Module1.AssignDataReaderHandle((hj*)&reader, new OracleDataReader());
             Assert.False(Module1.IsCommandNull((fl*)&command));
-            Assert.Equal(bool.TrueString, Module1.GetCommandBoolString((fl*)&command));
+            Assert.Same(_detail_class._safe_true, Module1.GetCommandBoolString((fl*)&command));
             Assert.False(Module1.IsDataReaderNull((hj*)&reader));
         }
 
