@@ -63,10 +63,7 @@ namespace Oracle.DataAccess.Types
     {
         public OracleCustomTypeMappingAttribute(string udtTypeName)
         {
-            UdtTypeName = udtTypeName;
         }
-
-        public string UdtTypeName { get; }
     }
 
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
@@ -74,10 +71,7 @@ namespace Oracle.DataAccess.Types
     {
         public OracleObjectMappingAttribute(string attrName)
         {
-            AttributeName = attrName;
         }
-
-        public string AttributeName { get; }
     }
 
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
