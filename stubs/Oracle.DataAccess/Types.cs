@@ -121,7 +121,7 @@ namespace Oracle.DataAccess.Types
                 custom.ToCustomObject(con, reference.Pointer);
                 return custom;
             }
-            return stored is Array array ? array.Clone() : stored;
+            return stored;
         }
 
         /// <summary>
@@ -191,12 +191,7 @@ namespace Oracle.DataAccess.Types
             var factories = from type in customType.Assembly.GetTypes()
                             where type.IsDefined(typeof(OracleCustomTypeMappingAttribute), false)
                             select (IOracleCustomTypeFactory)Activator.CreateInstance(type);
-            IOracleCustomTypeFactory factory = factories.FirstOrDefault(f => f.CreateObject().GetType() == customType);
-            if (factory == null)
-            {
-                throw new InvalidOperationException("No OracleCustomTypeMapping factory creates " + customType.FullName);
-            }
-            return factory;
+            return factories.First(f => f.CreateObject().GetType() == customType);
         }
     }
 }
