@@ -42,6 +42,17 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void PointReadsNumberCoordinatesAsDecimal()
+        {
+            // the provider hands NUMBER attributes back as decimal
+            var connection = new OracleConnection();
+            OracleUdt.SetValue(connection, Object, "X", 8.54m);
+            var read = (SDO_POINT_TYPE)new SDO_POINT_TYPEFactory().CreateObject();
+            read.ToCustomObject(connection, Object);
+            Assert.Equal(8.54, read.X);
+        }
+
+        [Fact]
         public void NullFlagsLeftTrueSendNothing()
         {
             var connection = new OracleConnection();

@@ -218,19 +218,19 @@ namespace odp {
 			m_XIsNull = OracleUdt.IsDBNull(con, pUdt, "X");
 			if (!m_XIsNull)
 			{
-				m_X = (double)OracleUdt.GetValue(con, pUdt, "X");
+				m_X = Convert.ToDouble(OracleUdt.GetValue(con, pUdt, "X"));
 			}
 
 			m_YIsNull = OracleUdt.IsDBNull(con, pUdt, "Y");
 			if (!m_YIsNull)
 			{
-				m_Y = (double)OracleUdt.GetValue(con, pUdt, "Y");
+				m_Y = Convert.ToDouble(OracleUdt.GetValue(con, pUdt, "Y"));
 			}
 
 			m_ZIsNull = OracleUdt.IsDBNull(con, pUdt, "Z");
 			if (!m_ZIsNull)
 			{
-				m_Z = (double)OracleUdt.GetValue(con, pUdt, "Z");
+				m_Z = Convert.ToDouble(OracleUdt.GetValue(con, pUdt, "Z"));
 			}
 		}
 		#endregion
