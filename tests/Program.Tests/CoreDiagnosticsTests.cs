@@ -65,20 +65,24 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ConsoleTraceListenerWritesToErrorStream()
+        public void ConsoleTraceListenerWritesToErrorStreamAndLeavesItOpen()
         {
             TextWriter original = Console.Error;
             var captured = new StringWriter();
             Console.SetError(captured);
             try
             {
-                new FENVAVEL.Core.Diagnostics.ConsoleTraceListener(true).WriteLine("on stderr");
+                using (var listener = new FENVAVEL.Core.Diagnostics.ConsoleTraceListener(true))
+                {
+                    listener.WriteLine("on stderr");
+                }
+                Console.Error.WriteLine("after close");
             }
             finally
             {
                 Console.SetError(original);
             }
-            Assert.Equal("on stderr" + Environment.NewLine, captured.ToString());
+            Assert.Equal("on stderr" + Environment.NewLine + "after close" + Environment.NewLine, captured.ToString());
         }
 
         [Fact]

@@ -21,5 +21,11 @@ namespace FENVAVEL.Core.Diagnostics
         public ConsoleTraceListener(bool useErrorStream)
             : base(useErrorStream ? Console.Error : Console.Out)
         {}
+
+        /// <summary>
+        /// Leaves the console writer open: it belongs to the process, not to this listener.
+        /// </summary>
+        public override void Close()
+        {}
     }
 }

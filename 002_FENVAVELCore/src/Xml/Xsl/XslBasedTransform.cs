@@ -13,6 +13,8 @@ namespace FENVAVEL.Core.Xml.Xsl
         private
         XslCompiledTransform xslTransform = new XslCompiledTransform();
 
+        private readonly object syncRoot = new object();
+
         /// <summary>
         /// Ctor.
         /// </summary>
@@ -41,7 +43,7 @@ namespace FENVAVEL.Core.Xml.Xsl
 			}
 			set
 			{
-                lock (this.xslTransform)
+                lock (this.syncRoot)
                 {
 				    this.xslTransform = value; 
                 }
@@ -74,7 +76,7 @@ namespace FENVAVEL.Core.Xml.Xsl
             xmlReader.XmlResolver = null;
             StringWriter  stringWriter  = new StringWriter();
 
-            lock (this.xslTransform)
+            lock (this.syncRoot)
             {
                 XmlWriter writer = XmlWriter.Create(stringWriter,this.XslTransform.OutputSettings);
                 this.XslTransform.Transform(xmlReader, arguments, writer);
@@ -89,7 +91,7 @@ namespace FENVAVEL.Core.Xml.Xsl
         /// <param name="xsltPath">Path to the XSLT source file.</param>
         public void Load(string xsltPath)
         {
-            lock (this.xslTransform)
+            lock (this.syncRoot)
             {
                 xslTransform.Load(xsltPath);
             }            
