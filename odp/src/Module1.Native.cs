@@ -28,7 +28,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void brh(ulong self, uint flags);
+	internal unsafe static extern void DeleteHeldStream(ulong self, uint flags);
 
 	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -40,21 +40,21 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void* cae(hq* self, uint* _Keyval);
+	internal unsafe static extern void* FindHashKey(hq* self, uint* _Keyval);
 
-	internal unsafe static COdpSqlDatabase* bot(COdpSqlDatabase* self)
+	internal unsafe static COdpSqlDatabase* InitOdpSqlDatabase(COdpSqlDatabase* self)
 	{
 		*self = default(COdpSqlDatabase);
 		return self;
 	}
 
-	internal unsafe static COdpSqlStoredProcedure* cbb(COdpSqlStoredProcedure* self)
+	internal unsafe static COdpSqlStoredProcedure* InitOdpSqlStoredProcedure(COdpSqlStoredProcedure* self)
 	{
 		*self = default(COdpSqlStoredProcedure);
 		return self;
 	}
 
-	internal unsafe static COdpSqlDynStatement* bqe(COdpSqlDynStatement* self, ISqlConnectionImpl* pConnectionImpl, uint dwDbId, [MarshalAs(UnmanagedType.U1)] bool bCreateOnExecute)
+	internal unsafe static COdpSqlDynStatement* InitOdpSqlDynStatement(COdpSqlDynStatement* self, ISqlConnectionImpl* pConnectionImpl, uint dwDbId, [MarshalAs(UnmanagedType.U1)] bool bCreateOnExecute)
 	{
 		*self = default(COdpSqlDynStatement);
 		self->pConnectionImpl = pConnectionImpl;
@@ -63,7 +63,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpSqlDynStatementEx* bwd(COdpSqlDynStatementEx* self, ISqlConnectionImpl* pConnectionImpl, uint dwDbId, [MarshalAs(UnmanagedType.U1)] bool bCreateOnExecute)
+	internal unsafe static COdpSqlDynStatementEx* InitOdpSqlDynStatementEx(COdpSqlDynStatementEx* self, ISqlConnectionImpl* pConnectionImpl, uint dwDbId, [MarshalAs(UnmanagedType.U1)] bool bCreateOnExecute)
 	{
 		*self = default(COdpSqlDynStatementEx);
 		self->pConnectionImpl = pConnectionImpl;
@@ -72,7 +72,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static OdpDatabaseObserver* ayg(OdpDatabaseObserver* self, [MarshalAs(UnmanagedType.U1)] bool isNotifiedOnce, int timeout, [MarshalAs(UnmanagedType.U1)] bool isPersistent)
+	internal unsafe static OdpDatabaseObserver* InitOdpDatabaseObserver(OdpDatabaseObserver* self, [MarshalAs(UnmanagedType.U1)] bool isNotifiedOnce, int timeout, [MarshalAs(UnmanagedType.U1)] bool isPersistent)
 	{
 		*self = default(OdpDatabaseObserver);
 		self->isNotifiedOnce = isNotifiedOnce;
@@ -85,13 +85,13 @@ internal partial class Module1
 	/// <summary>
 	/// Takes the string's bytes as the parameter's value; its length becomes the parameter length.
 	/// </summary>
-	internal unsafe static void bay(COdpParBase* self, NativeValue32* str)
+	internal unsafe static void SetBaseValue(COdpParBase* self, NativeValue32* str)
 	{
 		AssignStringHandle(&self->value, str);
 		SetSqlParameterLength((CSqlParBase*)self, (long)str->size);
 	}
 
-	internal unsafe static COdpParSShort* bik(COdpParSShort* self, short* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParSShort* InitParSShort(COdpParSShort* self, short* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParSShort);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -99,7 +99,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParUShort* bky(COdpParUShort* self, ushort* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParUShort* InitParUShort(COdpParUShort* self, ushort* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParUShort);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -107,7 +107,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParSLong* bhw(COdpParSLong* self, int* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParSLong* InitParSLong(COdpParSLong* self, int* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParSLong);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -115,7 +115,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParULong* bkn(COdpParULong* self, uint* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParULong* InitParULong(COdpParULong* self, uint* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParULong);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -123,7 +123,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParDouble* bes(COdpParDouble* self, double* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParDouble* InitParDouble(COdpParDouble* self, double* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParDouble);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -131,7 +131,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParTimeStamp* bjl(COdpParTimeStamp* self, _SYSTEMTIME* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParTimeStamp* InitParTimeStamp(COdpParTimeStamp* self, _SYSTEMTIME* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParTimeStamp);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -139,7 +139,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParBit* bct(COdpParBit* self, byte* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParBit* InitParBit(COdpParBit* self, byte* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParBit);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -147,7 +147,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParUInt64* bjz(COdpParUInt64* self, ulong* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParUInt64* InitParUInt64(COdpParUInt64* self, ulong* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParUInt64);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -155,7 +155,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParChar* bdk(COdpParChar* self, sbyte* pValue, long iLength, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParChar* InitParChar(COdpParChar* self, sbyte* pValue, long iLength, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParChar);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -164,7 +164,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParString* biy(COdpParString* self, NativeValue32* pValue, long iLength, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParString* InitParString(COdpParString* self, NativeValue32* pValue, long iLength, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParString);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -173,7 +173,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParBinary* bcd(COdpParBinary* self, byte* pValue, long iLength, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParBinary* InitParBinary(COdpParBinary* self, byte* pValue, long iLength, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParBinary);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -185,7 +185,7 @@ internal partial class Module1
 	// The managed slots of the LOB and XML parameters are gcroots, which all share one layout: each
 	// starts as an empty handle, allocated as AllocDependencyHandle does.
 
-	internal unsafe static COdpParGeometry* bfg(COdpParGeometry* self, CSqlBlob* pBlob, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParGeometry* InitParGeometry(COdpParGeometry* self, CSqlBlob* pBlob, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParGeometry);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -194,7 +194,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParCLOB* beb(COdpParCLOB* self, CBlob* pBlob, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParCLOB* InitParClob(COdpParCLOB* self, CBlob* pBlob, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParCLOB);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -203,7 +203,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParLongBinary* bgw(COdpParLongBinary* self, CSqlBlob* pBlob, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParLongBinary* InitParLongBinary(COdpParLongBinary* self, CSqlBlob* pBlob, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParLongBinary);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -212,7 +212,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParLongBinary* bgw(COdpParLongBinary* self, CBlob* pBlob, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParLongBinary* InitParLongBinary(COdpParLongBinary* self, CBlob* pBlob, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParLongBinary);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -221,7 +221,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParXmlType* bln(COdpParXmlType* self, NativeValue32* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParXmlType* InitParXmlType(COdpParXmlType* self, NativeValue32* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParXmlType);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);

@@ -11,8 +11,8 @@ internal partial class Module1
 		// it cannot represent are replaced, and a null string yields a zero pointer.
 		IntPtr ansiText = Marshal.StringToHGlobalAnsi(str);
 		sbyte* text = (sbyte*)ansiText.ToPointer();
-		cwb(strString, text);
-		// cwb must copy the text, because the buffer is freed here.
+		AssignCString(strString, text);
+		// AssignCString must copy the text, because the buffer is freed here.
 		Marshal.FreeHGlobal(new IntPtr((void*)text));
 	}
 
@@ -20,7 +20,7 @@ internal partial class Module1
 	{
 		IntPtr ansiText = Marshal.StringToHGlobalAnsi(str);
 		sbyte* text = (sbyte*)ansiText.ToPointer();
-		cwb(strString, text);
+		AssignCString(strString, text);
 		Marshal.FreeHGlobal(new IntPtr((void*)text));
 	}
 

@@ -491,7 +491,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern gc* CloneGarbageCollector(gc* format);
+	internal unsafe static extern gc* CloneOptionalLocale(gc* optionalLocale);
 
 	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -500,11 +500,11 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool IsGarbageCollectorEmpty(gc* format);
+	internal unsafe static extern bool IsOptionalLocaleEmpty(gc* optionalLocale);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig)]
-	internal unsafe static extern std.locale* GetGarbageCollectorLocale(gc* format);
+	internal unsafe static extern std.locale* GetOptionalLocale(gc* optionalLocale);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig)]
@@ -516,7 +516,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig)]
-	internal unsafe static extern std.locale* GetGarbageCollectorLocaleCopy(gc* format);
+	internal unsafe static extern std.locale* GetOptionalLocaleCopy(gc* optionalLocale);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig)]
@@ -807,14 +807,14 @@ internal partial class Module1
 
 	internal unsafe static NativeValue32* AssignStringHandle(NativeValue32* self, NativeValue32* _Right)
 	{
-		// Self-assignment returns early. Without this check, ayz would release the source data
-		// before ayw reads it.
+		// Self-assignment returns early. Without this check, DisposeString would release the source
+		// data before InitStringCopy reads it.
 		if (self == _Right)
 		{
 			return self;
 		}
-		ayz(self);
-		ayw(self, _Right);
+		DisposeString(self);
+		InitStringCopy(self, _Right);
 		return self;
 	}
 
@@ -853,12 +853,12 @@ internal partial class Module1
 		{
 			return null;
 		}
-		// Requests of 4096 bytes or more go through azr. Smaller ones use AllocateMemory directly.
-		// Memory must be freed by the matching path, so the same size must be passed when
-		// releasing it.
+		// Requests of 4096 bytes or more go through AllocateBigBlock. Smaller ones use
+		// AllocateMemory directly. Memory must be freed by the matching path, so the same size must
+		// be passed when releasing it.
 		if (_Bytes >= 4096)
 		{
-			return azr(_Bytes);
+			return AllocateBigBlock(_Bytes);
 		}
 		return AllocateMemory(_Bytes);
 	}
@@ -912,8 +912,9 @@ internal partial class Module1
 	{
 		// The 200 here must match the size passed to delete below.
 		COdpSqlDatabase* ptr = (COdpSqlDatabase*)AllocateMemory(200uL);
-		// flag becomes true only once the constructor (bot) has returned. If the constructor
-		// throws, the finally block frees the raw memory, so a half-built object does not leak.
+		// flag becomes true only once the constructor (InitOdpSqlDatabase) has returned. If the
+		// constructor throws, the finally block frees the raw memory, so a half-built object does
+		// not leak.
 		bool flag = false;
 		COdpSqlDatabase* result;
 		try
@@ -921,7 +922,7 @@ internal partial class Module1
 			// A failed allocation returns null to the caller instead of throwing.
 			if (ptr != null)
 			{
-				result = bot(ptr);
+				result = InitOdpSqlDatabase(ptr);
 				flag = true;
 			}
 			else
@@ -953,7 +954,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = cbb(ptr);
+				result = InitOdpSqlStoredProcedure(ptr);
 				flag = true;
 			}
 			else
@@ -983,7 +984,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bqe(ptr, pConnectionImpl, dwDbId, bCreateOnExecute);
+				result = InitOdpSqlDynStatement(ptr, pConnectionImpl, dwDbId, bCreateOnExecute);
 				flag = true;
 			}
 			else
@@ -1004,7 +1005,8 @@ internal partial class Module1
 
 	internal unsafe static ISqlStatementImpl* CreateOdpDynStatementEx(OdpInterfaceFactory* self, ISqlConnectionImpl* pConnectionImpl, uint dwDbId, [MarshalAs(UnmanagedType.U1)] bool bCreateOnExecute)
 	{
-		// Same size as the non-Ex dynamic statement, but a different constructor (bwd).
+		// Same size as the non-Ex dynamic statement, but a different constructor
+		// (InitOdpSqlDynStatementEx).
 		COdpSqlDynStatementEx* ptr = (COdpSqlDynStatementEx*)AllocateMemory(328uL);
 		bool flag = false;
 		COdpSqlDynStatementEx* result;
@@ -1012,7 +1014,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bwd(ptr, pConnectionImpl, dwDbId, bCreateOnExecute);
+				result = InitOdpSqlDynStatementEx(ptr, pConnectionImpl, dwDbId, bCreateOnExecute);
 				flag = true;
 			}
 			else
@@ -1151,7 +1153,7 @@ internal partial class Module1
 
 	internal unsafe static void SetBinaryValue(COdpParBinary* self, NativeValue32* str)
 	{
-		bay((COdpParBase*)self, str);
+		SetBaseValue((COdpParBase*)self, str);
 	}
 
 	[SecuritySafeCritical]
@@ -1293,7 +1295,7 @@ internal partial class Module1
 
 	internal unsafe static void SetClobValue(COdpParCLOB* self, NativeValue32* str)
 	{
-		bay((COdpParBase*)self, str);
+		SetBaseValue((COdpParBase*)self, str);
 	}
 
 	/// <summary>
@@ -1449,7 +1451,7 @@ internal partial class Module1
 	internal unsafe static void DestroyDoubles(et* self, double* _Ptr, ulong _Count)
 	{
 		// _Count counts doubles, so the byte count is _Count * 8; 10 doubles free 80 bytes.
-		azz(_Ptr, _Count * 8);
+		DeallocateAligned(_Ptr, _Count * 8);
 	}
 
 	internal unsafe static void AssignUInt(uint* _Obj, uint* source)
@@ -1473,7 +1475,7 @@ internal partial class Module1
 	internal unsafe static void DeallocUInts(es* self, uint* _Ptr, ulong _Count)
 	{
 		// _Count counts uints, so the byte count is _Count * 4.
-		azz(_Ptr, _Count * 4);
+		DeallocateAligned(_Ptr, _Count * 4);
 	}
 
 	internal unsafe static short GetLongBinaryOdpType(COdpParLongBinary* self)
@@ -1493,7 +1495,7 @@ internal partial class Module1
 
 	internal unsafe static void SetLongBinaryValue(COdpParLongBinary* self, NativeValue32* str)
 	{
-		bay((COdpParBase*)self, str);
+		SetBaseValue((COdpParBase*)self, str);
 	}
 
 	/// <summary>
@@ -1721,7 +1723,7 @@ internal partial class Module1
 
 	internal unsafe static void SetXmlTypeValue(COdpParXmlType* self, NativeValue32* str)
 	{
-		bay((COdpParBase*)self, str);
+		SetBaseValue((COdpParBase*)self, str);
 	}
 
 	[SecuritySafeCritical]
@@ -1976,7 +1978,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = ayg(ptr, isNotifiedOnce, timeout, isPersistent);
+				result = InitOdpDatabaseObserver(ptr, isNotifiedOnce, timeout, isPersistent);
 				flag = true;
 			}
 			else
@@ -1995,7 +1997,7 @@ internal partial class Module1
 		return (IDatabaseObserver*)result;
 	}
 
-	internal unsafe static void ResetGarbageCollector(gc* self)
+	internal unsafe static void ResetOptionalLocale(gc* self)
 	{
 		ResetOptional((gh*)self);
 	}
@@ -2007,12 +2009,12 @@ internal partial class Module1
 
 	internal unsafe static void DisposeStreamHandle(ge* self)
 	{
-		// The slot holds a raw value, and zero means nothing is held. brh runs only for a nonzero
-		// value.
+		// The slot holds a raw value, and zero means nothing is held. DeleteHeldStream runs only
+		// for a nonzero value.
 		ulong num = (ulong)(*(long*)self);
 		if (num != 0)
 		{
-			brh(num, 1u);
+			DeleteHeldStream(num, 1u);
 		}
 	}
 
@@ -2024,7 +2026,7 @@ internal partial class Module1
 	internal unsafe static void DestroyGjRange(gi* self, gj* _Ptr, ulong _Count)
 	{
 		// Each element is 144 bytes, so _Count elements free _Count * 144 bytes.
-		azz(_Ptr, _Count * 144);
+		DeallocateAligned(_Ptr, _Count * 144);
 	}
 
 	internal unsafe static ulong GetGgMaxSize(gg* self)
@@ -2103,7 +2105,7 @@ internal partial class Module1
 	internal unsafe static void DeallocUIntRange(hc* self, uint* _Ptr, ulong _Count)
 	{
 		// Byte count is _Count * 4 for uint elements.
-		azz(_Ptr, _Count * 4);
+		DeallocateAligned(_Ptr, _Count * 4);
 	}
 
 	internal unsafe static void DisposeHb(hb* self)
@@ -2247,7 +2249,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bik(ptr, pValue, pszName, type, pIndicator);
+				result = InitParSShort(ptr, pValue, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2275,7 +2277,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bky(ptr, pValue, pszName, type, pIndicator);
+				result = InitParUShort(ptr, pValue, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2303,7 +2305,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bhw(ptr, pValue, pszName, type, pIndicator);
+				result = InitParSLong(ptr, pValue, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2331,7 +2333,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bkn(ptr, pValue, pszName, type, pIndicator);
+				result = InitParULong(ptr, pValue, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2359,7 +2361,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bes(ptr, pValue, pszName, type, pIndicator);
+				result = InitParDouble(ptr, pValue, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2391,7 +2393,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bdk(ptr, pValue, iLength, pszName, type, pIndicator);
+				result = InitParChar(ptr, pValue, iLength, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2419,7 +2421,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = biy(ptr, pValue, iLength, pszName, type, pIndicator);
+				result = InitParString(ptr, pValue, iLength, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2447,7 +2449,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bjl(ptr, pValue, pszName, type, pIndicator);
+				result = InitParTimeStamp(ptr, pValue, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2477,7 +2479,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bgw(ptr, pBlob, pszName, type, pIndicator);
+				result = InitParLongBinary(ptr, pBlob, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2505,7 +2507,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bgw(ptr, pBlob, pszName, type, pIndicator);
+				result = InitParLongBinary(ptr, pBlob, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2533,7 +2535,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bfg(ptr, pBlob, pszName, type, pIndicator);
+				result = InitParGeometry(ptr, pBlob, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2561,7 +2563,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bcd(ptr, pValue, iLength, pszName, type, pIndicator);
+				result = InitParBinary(ptr, pValue, iLength, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2589,7 +2591,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bct(ptr, pValue, pszName, type, pIndicator);
+				result = InitParBit(ptr, pValue, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2617,7 +2619,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bjz(ptr, pValue, pszName, type, pIndicator);
+				result = InitParUInt64(ptr, pValue, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2653,7 +2655,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = beb(ptr, pBlob, pszName, type, pIndicator);
+				result = InitParClob(ptr, pBlob, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2689,7 +2691,7 @@ internal partial class Module1
 			if (ptr != null)
 			{
 				// iLength is accepted here but not passed to the XML parameter constructor.
-				result = bln(ptr, pValue, pszName, type, pIndicator);
+				result = InitParXmlType(ptr, pValue, pszName, type, pIndicator);
 				flag = true;
 			}
 			else
@@ -2861,7 +2863,7 @@ internal partial class Module1
 
 	internal unsafe static hs* FindHashEntry(hq* self, hs* result, uint* _Keyval)
 	{
-		*(long*)result = (long)cae(self, _Keyval);
+		*(long*)result = (long)FindHashKey(self, _Keyval);
 		return result;
 	}
 
@@ -2958,10 +2960,11 @@ internal partial class Module1
 	internal static bool ShouldRunExitCallbacks()
 	{
 		int num;
-		// Returns true in two cases. In the first, cby holds and awy is clear. In the second, cbz
-		// holds, axe is clear and native startup has not begun. Both conditions use only flags
-		// that RunExitCallbackAndCleanup resets.
-		if ((cby() && !awy) || (cbz() && !axe && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized))
+		// Returns true in two cases. In the first, HasProcessPart holds and isProcessInitialized is
+		// clear. In the second, HasNativePart holds, isNativeInitializedByModule is clear and
+		// native startup has not begun. Both conditions use only flags that
+		// RunExitCallbackAndCleanup resets.
+		if ((HasProcessPart() && !isProcessInitialized) || (HasNativePart() && !isNativeInitializedByModule && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized))
 		{
 			num = 1;
 		}
@@ -2975,7 +2978,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsStartupComplete()
 	{
-		return aww;
+		return isStartupComplete;
 	}
 
 	internal static void ResetUnloadRegistered()
@@ -3016,10 +3019,10 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static void OnDefaultAppDomainLoadFailed(LanguageSupport* self)
 	{
-		// Sets the failure message before ccc runs, so a failure there reports the
-		// default-appdomain message.
+		// Sets the failure message before InitializeDefaultDomain runs, so a failure there reports
+		// the default-appdomain message.
 		SetStringHandleTarget((ei*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		ccc();
+		InitializeDefaultDomain();
 	}
 
 	[DebuggerStepThrough]
@@ -3044,19 +3047,19 @@ internal partial class Module1
 		// The exit callback runs before the state flags are cleared, so any code it calls still
 		// sees the module as initialized.
 		_exit_callback();
-		awy = false;
-		// _cexit runs only if axb is set. Afterwards the native startup state is set back to
-		// uninitialized and axb is cleared, so a second call does not run the native exit code
-		// twice.
-		if (axb)
+		isProcessInitialized = false;
+		// _cexit runs only if isNativeInitialized is set. Afterwards the native startup state is
+		// set back to uninitialized and isNativeInitialized is cleared, so a second call does not
+		// run the native exit code twice.
+		if (isNativeInitialized)
 		{
 			_cexit();
 			__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-			axb = false;
+			isNativeInitialized = false;
 		}
-		// axe is cleared last, after all exit work has finished. ShouldRunExitCallbacks reads this
-		// flag.
-		axe = false;
+		// isNativeInitializedByModule is cleared last, after all exit work has finished.
+		// ShouldRunExitCallbacks reads this flag.
+		isNativeInitializedByModule = false;
 		return 0;
 	}
 
@@ -3070,16 +3073,16 @@ internal partial class Module1
 		// be nonzero, so an unload event that fires before registration finished does nothing.
 		if (unloadRegistered != 0 && Interlocked.Exchange(ref unloadGuard, 1) == 0)
 		{
-			// The counter awz is read and decremented in one atomic step. Only the caller that
-			// takes it to zero goes on to call cct, so with several loads outstanding the final
-			// teardown happens once, after the last one.
-			bool flag = Interlocked.Decrement(ref awz) == 0;
-			// The app exit callbacks run whether or not this was the last count. Only the cct step
-			// depends on the flag.
+			// The counter loadCount is read and decremented in one atomic step. Only the caller
+			// that takes it to zero goes on to call UninitializeDefaultDomain, so with several
+			// loads outstanding the final teardown happens once, after the last one.
+			bool flag = Interlocked.Decrement(ref loadCount) == 0;
+			// The app exit callbacks run whether or not this was the last count. Only the
+			// UninitializeDefaultDomain step depends on the flag.
 			RunAppExitCallback();
 			if (flag)
 			{
-				cct();
+				UninitializeDefaultDomain();
 			}
 		}
 	}
@@ -3094,12 +3097,12 @@ internal partial class Module1
 		try
 		{
 			// Same counting rule as in OnAppDomainUnload: only the caller that reaches zero runs
-			// cct.
-			bool flag = Interlocked.Decrement(ref awz) == 0;
+			// UninitializeDefaultDomain.
+			bool flag = Interlocked.Decrement(ref loadCount) == 0;
 			RunAppExitCallback();
 			if (flag)
 			{
-				cct();
+				UninitializeDefaultDomain();
 			}
 		}
 		catch (Exception nestedException)
@@ -3136,9 +3139,9 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static void LoadNativeModule(LanguageSupport* self)
 	{
-		// flag records whether awz has really been incremented. The failure paths use it so they
-		// only undo an increment that happened. Without it, a failure before the increment would
-		// decrement the counter below its true value.
+		// flag records whether loadCount has really been incremented. The failure paths use it so
+		// they only undo an increment that happened. Without it, a failure before the increment
+		// would decrement the counter below its true value.
 		bool flag = false;
 		// Marks the following region as constrained, so the runtime prepares it ahead of time and
 		// the increment in the inner finally cannot be cut short by preparation failures.
@@ -3158,12 +3161,12 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref awz);
+				Interlocked.Increment(ref loadCount);
 				flag = true;
 			}
-			// ccq does the actual load work. Any exception it throws is caught below after awz has
-			// already been counted up.
-			ccq(self);
+			// RunLoadSteps does the actual load work. Any exception it throws is caught below after
+			// loadCount has already been counted up.
+			RunLoadSteps(self);
 		}
 		catch (Exception innerException)
 		{
@@ -3226,10 +3229,10 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static void SetThreadDataValue(object value)
 	{
-		// The stored handle is cleared before cdd is called with the new value, so a failure
-		// inside cdd does not leave the old handle value in place.
+		// The stored handle is cleared before AllocThreadDataHandle is called with the new value,
+		// so a failure inside AllocThreadDataHandle does not leave the old handle value in place.
 		threadDataHandle = null;
-		cdd(value);
+		AllocThreadDataHandle(value);
 	}
 
 	[SecurityCritical]
@@ -3238,7 +3241,7 @@ internal partial class Module1
 	internal static bool HasThreadData()
 	{
 		int num;
-		if (cde() == null)
+		if (GetThreadDataObject() == null)
 		{
 			num = 0;
 		}
@@ -3261,7 +3264,7 @@ internal partial class Module1
 			lockDepth = 0;
 		}
 		// Each EnsureThreadData call must be matched by one ReleaseThreadData call. The count
-		// decides when cdf runs.
+		// decides when FreeThreadDataHandle runs.
 		lockDepth++;
 	}
 
@@ -3269,12 +3272,12 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void ReleaseThreadData()
 	{
-		// cdf runs only when the count returns to exactly 0. An extra release drives the count
-		// negative, and cdf does not run again.
+		// FreeThreadDataHandle runs only when the count returns to exactly 0. An extra release
+		// drives the count negative, and FreeThreadDataHandle does not run again.
 		lockDepth--;
 		if (lockDepth == 0)
 		{
-			cdf();
+			FreeThreadDataHandle();
 		}
 	}
 
@@ -3282,9 +3285,9 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static void EnterThreadDataLock()
 	{
-		// Monitor.Enter on whatever cde returns. Callers must confirm thread data exists first
-		// (see TryEnterThreadDataLock), because entering a monitor on null throws.
-		Monitor.Enter(cde());
+		// Monitor.Enter on whatever GetThreadDataObject returns. Callers must confirm thread data
+		// exists first (see TryEnterThreadDataLock), because entering a monitor on null throws.
+		Monitor.Enter(GetThreadDataObject());
 	}
 
 	[DebuggerStepThrough]
@@ -3293,7 +3296,7 @@ internal partial class Module1
 	{
 		// Must be called on the same thread that called EnterThreadDataLock. Monitor.Exit throws
 		// SynchronizationLockException otherwise.
-		Monitor.Exit(cde());
+		Monitor.Exit(GetThreadDataObject());
 	}
 
 	[SecurityCritical]
@@ -3353,13 +3356,13 @@ internal partial class Module1
 		if (AcquireThreadData() == true)
 		{
 			// Allocates 256 bytes for the exit list. At 8 bytes per function pointer that holds 32
-			// entries, which matches axr below. The pointer is stored encoded with EncodePointer,
-			// so readers must call DecodePointer before using it.
-			axq = (delegate*<void>*)EncodePointer(Marshal.AllocHGlobal(256).ToPointer());
+			// entries, which matches __exit_list_size below. The pointer is stored encoded with
+			// EncodePointer, so readers must call DecodePointer before using it.
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(Marshal.AllocHGlobal(256).ToPointer());
 			// Begin and end start out equal, which means the list is empty.
-			axu = axq;
+			__onexitend_m = __onexitbegin_m;
 			// Capacity in entries, not bytes: 256 / 8 = 32.
-			axr = 32uL;
+			__exit_list_size = 32uL;
 			result = 1;
 		}
 		// Returns 0 when thread data could not be acquired, and the list is then left unset.

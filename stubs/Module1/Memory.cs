@@ -1,5 +1,6 @@
 // Stand-in for the C++ runtime's memory functions the module calls: operator new and sized delete,
-// the standard library's allocator for big blocks (azr, azz) and memmove, on .NET's native memory.
+// the standard library's allocator for big blocks (AllocateBigBlock, DeallocateAligned) and
+// memmove, on .NET's native memory.
 using System;
 using System.Runtime.InteropServices;
 
@@ -18,7 +19,7 @@ internal partial class Module1
 	/// <summary>
 	/// Blocks of 4096 bytes and more (see AllocateAligned) are aligned to 32 bytes.
 	/// </summary>
-	internal unsafe static void* azr(ulong size)
+	internal unsafe static void* AllocateBigBlock(ulong size)
 	{
 		return NativeMemory.AlignedAlloc((nuint)size, 32);
 	}
@@ -26,7 +27,7 @@ internal partial class Module1
 	/// <summary>
 	/// Frees a block of the given size by the path AllocateAligned took for it.
 	/// </summary>
-	internal unsafe static void azz(void* memory, ulong size)
+	internal unsafe static void DeallocateAligned(void* memory, ulong size)
 	{
 		if (size >= 4096)
 		{

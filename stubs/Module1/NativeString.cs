@@ -1,6 +1,6 @@
 // Stand-in for the C++ runtime's std::string as the module uses it: NativeValue32 holds the
-// characters, their count and the capacity; ayz releases them, ayw copies another string, cwb
-// assigns a copy of a C string.
+// characters, their count and the capacity; DisposeString releases them, InitStringCopy copies
+// another string, AssignCString assigns a copy of a C string.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -20,16 +20,16 @@ namespace std
 
 internal partial class Module1
 {
-	internal unsafe static void ayz(NativeValue32* self)
+	internal unsafe static void DisposeString(NativeValue32* self)
 	{
 		if (self->data != null)
 		{
-			azz(self->data, self->capacity + 1);
+			DeallocateAligned(self->data, self->capacity + 1);
 		}
 		*self = default(NativeValue32);
 	}
 
-	internal unsafe static NativeValue32* ayw(NativeValue32* self, NativeValue32* _Right)
+	internal unsafe static NativeValue32* InitStringCopy(NativeValue32* self, NativeValue32* _Right)
 	{
 		ulong capacity = _Right->size;
 		sbyte* data = AllocateWithGrowth(null, &capacity);
@@ -41,7 +41,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static NativeValue32* cwb(NativeValue32* self, sbyte* _Ptr)
+	internal unsafe static NativeValue32* AssignCString(NativeValue32* self, sbyte* _Ptr)
 	{
 		NativeValue32 text = default(NativeValue32);
 		text.data = _Ptr;

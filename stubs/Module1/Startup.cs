@@ -1,7 +1,8 @@
 // Stand-in for the C++/CLI start-up code that Module1's load and unload code calls: the load steps
-// (ccq), the default domain's start and exit (ccc, cct), the exit lists (_exit_callback,
-// _app_exit_callback), the lock object behind the thread data (cdd, cde, cdf), the runtime's flags
-// and types. There is no native part: the module's start is all managed.
+// (RunLoadSteps), the default domain's start and exit (InitializeDefaultDomain,
+// UninitializeDefaultDomain), the exit lists (_exit_callback, _app_exit_callback), the lock object
+// behind the thread data (AllocThreadDataHandle, GetThreadDataObject, FreeThreadDataHandle), the
+// runtime's flags and types. There is no native part: the module's start is all managed.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -12,36 +13,36 @@ internal partial class Module1
 	/// <summary>
 	/// Per-process part initialized; cleared by RunExitCallbackAndCleanup.
 	/// </summary>
-	internal static bool awy;
+	internal static bool isProcessInitialized;
 
 	/// <summary>
 	/// Native part initialized from the module initializer; cleared by RunExitCallbackAndCleanup.
 	/// </summary>
-	internal static bool axe;
+	internal static bool isNativeInitializedByModule;
 
 	/// <summary>
 	/// Start-up complete.
 	/// </summary>
-	internal static bool aww;
+	internal static bool isStartupComplete;
 
 	/// <summary>
 	/// Number of loads not yet unloaded.
 	/// </summary>
-	internal static int awz;
+	internal static int loadCount;
 
 	/// <summary>
 	/// Native part initialized, so RunExitCallbackAndCleanup runs _cexit.
 	/// </summary>
-	internal static bool axb;
+	internal static bool isNativeInitialized;
 
 	/// <summary>
 	/// The process exit list: begin and end (encoded) and capacity in entries.
 	/// </summary>
-	internal unsafe static delegate*<void>* axq;
+	internal unsafe static delegate*<void>* __onexitbegin_m;
 
-	internal unsafe static delegate*<void>* axu;
+	internal unsafe static delegate*<void>* __onexitend_m;
 
-	internal static ulong axr;
+	internal static ulong __exit_list_size;
 
 	/// <summary>
 	/// Reason of the native DllMain call in progress; none while no such call runs.
@@ -51,14 +52,14 @@ internal partial class Module1
 	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
 
 	[SecurityCritical]
-	internal unsafe static void ccq(LanguageSupport* self)
+	internal unsafe static void RunLoadSteps(LanguageSupport* self)
 	{
 		OnDefaultAppDomainLoadFailed(self);
 		_initatexit_m();
 		_initatexit_app_domain();
 		RegisterUnloadEvents(self);
 		unloadRegistered = 1;
-		aww = true;
+		isStartupComplete = true;
 	}
 
 	/// <summary>
@@ -66,7 +67,7 @@ internal partial class Module1
 	/// loader lock.
 	/// </summary>
 	[SecurityCritical]
-	internal static void ccc()
+	internal static void InitializeDefaultDomain()
 	{
 		if (!__scrt_is_safe_for_managed_code())
 		{
@@ -75,7 +76,7 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static void cct()
+	internal unsafe static void UninitializeDefaultDomain()
 	{
 		if (ShouldRunExitCallbacks())
 		{
@@ -87,35 +88,35 @@ internal partial class Module1
 	/// The module has a per-process part while its process exit list is set up.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool cby()
+	internal static bool HasProcessPart()
 	{
-		return axr != 0;
+		return __exit_list_size != 0;
 	}
 
 	/// <summary>
 	/// The module has no native part.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool cbz()
+	internal static bool HasNativePart()
 	{
 		return false;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void cdd(object value)
+	internal unsafe static void AllocThreadDataHandle(object value)
 	{
 		threadDataHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
 
 	[SecurityCritical]
-	internal static object cde()
+	internal static object GetThreadDataObject()
 	{
 		ValueType handle = GetThreadDataValue();
 		return handle == null ? null : ((GCHandle)handle).Target;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void cdf()
+	internal unsafe static void FreeThreadDataHandle()
 	{
 		((GCHandle)GetThreadDataValue()).Free();
 		threadDataHandle = null;
@@ -124,7 +125,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static void _exit_callback()
 	{
-		RunExitList(ref axq, ref axu, ref axr);
+		RunExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size);
 	}
 
 	[SecurityCritical]
