@@ -76,7 +76,7 @@ unsafe
     CBlob blob;
     CSqlBlob sqlBlob;
     sbyte* chars = Name(text);
-    NativeValue32 textValue = default;
+    basic_string textValue = default;
     Module1.CopyToNativeString(text, &textValue);
     Console.WriteLine($"text copied into a std::string: '{Marshal.PtrToStringAnsi((IntPtr)textValue.data, (int)textValue.size)}' ({textValue.size} bytes)");
 

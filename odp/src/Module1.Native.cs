@@ -85,7 +85,7 @@ internal partial class Module1
 	/// <summary>
 	/// Takes the string's bytes as the parameter's value; its length becomes the parameter length.
 	/// </summary>
-	internal unsafe static void SetBaseValue(COdpParBase* self, NativeValue32* str)
+	internal unsafe static void SetBaseValue(COdpParBase* self, basic_string* str)
 	{
 		AssignStringHandle(&self->value, str);
 		SetSqlParameterLength((CSqlParBase*)self, (long)str->size);
@@ -164,7 +164,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParString* InitParString(COdpParString* self, NativeValue32* pValue, long iLength, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParString* InitParString(COdpParString* self, basic_string* pValue, long iLength, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParString);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);
@@ -221,7 +221,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COdpParXmlType* InitParXmlType(COdpParXmlType* self, NativeValue32* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static COdpParXmlType* InitParXmlType(COdpParXmlType* self, basic_string* pValue, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		*self = default(COdpParXmlType);
 		InitSqlParameter((CSqlParBase*)self, pszName, type, pIndicator);

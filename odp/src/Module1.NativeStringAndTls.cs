@@ -5,7 +5,7 @@ using System.Security.Cryptography.X509Certificates;
 
 internal partial class Module1
 {
-	internal static unsafe void CopyToNativeString(string str, std.NativeValue32* strString)
+	internal static unsafe void CopyToNativeString(string str, std.basic_string* strString)
 	{
 		// StringToHGlobalAnsi allocates unmanaged memory in the system ANSI code page; characters
 		// it cannot represent are replaced, and a null string yields a zero pointer.
@@ -16,7 +16,7 @@ internal partial class Module1
 		Marshal.FreeHGlobal(new IntPtr((void*)text));
 	}
 
-	internal static unsafe void ConvertToString(string str, std.NativeValue32* strString)
+	internal static unsafe void ConvertToString(string str, std.basic_string* strString)
 	{
 		IntPtr ansiText = Marshal.StringToHGlobalAnsi(str);
 		sbyte* text = (sbyte*)ansiText.ToPointer();

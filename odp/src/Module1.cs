@@ -109,7 +109,7 @@ internal partial class Module1
 	internal unsafe static extern CDatabaseObserverHlp* CreateObserverHelper();
 
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern ac* InitObserverHelper(CDatabaseObserverHlp* helper, ac* handle, NativeValue32* name);
+	internal unsafe static extern ac* InitObserverHelper(CDatabaseObserverHlp* helper, ac* handle, basic_string* name);
 
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* __RTDynamicCast(void* obj, int vfDelta, void* srcType, void* targetType, int isReference);
@@ -188,7 +188,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern NativeValue32* AssignStringView(cy* view, NativeValue32* text);
+	internal unsafe static extern basic_string* AssignStringView(cy* view, basic_string* text);
 
 	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -323,7 +323,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern LoggerInterface.ParamAccumulator* AddStringViewParam(LoggerInterface.ParamAccumulator* accumulator, NativeValue32* value);
+	internal unsafe static extern LoggerInterface.ParamAccumulator* AddStringViewParam(LoggerInterface.ParamAccumulator* accumulator, basic_string* value);
 
 	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -342,7 +342,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern NativeValue32* ReadStreamString(fs* stream, NativeValue32* result);
+	internal unsafe static extern basic_string* ReadStreamString(fs* stream, basic_string* result);
 
 	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -668,7 +668,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig)]
-	internal unsafe static extern ho* WriteStreamRange(ho* stream, NativeValue32* text, int mode, int protection);
+	internal unsafe static extern ho* WriteStreamRange(ho* stream, basic_string* text, int mode, int protection);
 
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern ft* ReadStreamUInt(ft* stream, uint* value);
@@ -805,7 +805,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static NativeValue32* AssignStringHandle(NativeValue32* self, NativeValue32* _Right)
+	internal unsafe static basic_string* AssignStringHandle(basic_string* self, basic_string* _Right)
 	{
 		// Self-assignment returns early. Without this check, DisposeString would release the source
 		// data before InitStringCopy reads it.
@@ -839,7 +839,7 @@ internal partial class Module1
 		return _First1;
 	}
 
-	internal unsafe static ulong GetMaxStringSize(NativeValue32* self)
+	internal unsafe static ulong GetMaxStringSize(basic_string* self)
 	{
 		// This limit equals long.MaxValue (2^63 - 1) and does not depend on self.
 		return 9223372036854775807uL;
@@ -1151,7 +1151,7 @@ internal partial class Module1
 		return -2;
 	}
 
-	internal unsafe static void SetBinaryValue(COdpParBinary* self, NativeValue32* str)
+	internal unsafe static void SetBinaryValue(COdpParBinary* self, basic_string* str)
 	{
 		SetBaseValue((COdpParBase*)self, str);
 	}
@@ -1293,7 +1293,7 @@ internal partial class Module1
 		return GetSqlParameterLength((CSqlParBase*)self);
 	}
 
-	internal unsafe static void SetClobValue(COdpParCLOB* self, NativeValue32* str)
+	internal unsafe static void SetClobValue(COdpParCLOB* self, basic_string* str)
 	{
 		SetBaseValue((COdpParBase*)self, str);
 	}
@@ -1493,7 +1493,7 @@ internal partial class Module1
 		return GetSqlParameterLength((CSqlParBase*)self);
 	}
 
-	internal unsafe static void SetLongBinaryValue(COdpParLongBinary* self, NativeValue32* str)
+	internal unsafe static void SetLongBinaryValue(COdpParLongBinary* self, basic_string* str)
 	{
 		SetBaseValue((COdpParBase*)self, str);
 	}
@@ -1721,7 +1721,7 @@ internal partial class Module1
 		return GetSqlParameterLength((CSqlParBase*)self);
 	}
 
-	internal unsafe static void SetXmlTypeValue(COdpParXmlType* self, NativeValue32* str)
+	internal unsafe static void SetXmlTypeValue(COdpParXmlType* self, basic_string* str)
 	{
 		SetBaseValue((COdpParBase*)self, str);
 	}
@@ -2412,7 +2412,7 @@ internal partial class Module1
 		return (CSqlParBase*)result;
 	}
 
-	internal unsafe static CSqlParBase* CreateStringParameter(COdpSqlStatement* self, NativeValue32* pValue, long iLength, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static CSqlParBase* CreateStringParameter(COdpSqlStatement* self, basic_string* pValue, long iLength, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		COdpParString* ptr = (COdpParString*)AllocateMemory(88uL);
 		bool flag = false;
@@ -2681,7 +2681,7 @@ internal partial class Module1
 		return null;
 	}
 
-	internal unsafe static CSqlParBase* CreateXmlTypeParameter(COdpSqlStatement* self, NativeValue32* pValue, long iLength, sbyte* pszName, SqlParamType type, long* pIndicator)
+	internal unsafe static CSqlParBase* CreateXmlTypeParameter(COdpSqlStatement* self, basic_string* pValue, long iLength, sbyte* pszName, SqlParamType type, long* pIndicator)
 	{
 		COdpParXmlType* ptr = (COdpParXmlType*)AllocateMemory(104uL);
 		bool flag = false;
@@ -2856,7 +2856,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static cd* ReturnAllocator(NativeValue32* self, cd* result)
+	internal unsafe static cd* ReturnAllocator(basic_string* self, cd* result)
 	{
 		return result;
 	}

@@ -872,7 +872,7 @@ namespace odp
 	internal struct COdpParBase
 	{
 		internal CSqlParBase parameter;
-		internal NativeValue32 value;
+		internal basic_string value;
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 80)]
@@ -953,7 +953,7 @@ namespace odp
 	internal struct COdpParString
 	{
 		internal COdpParBase parameter;
-		internal unsafe NativeValue32* value;
+		internal unsafe basic_string* value;
 		internal long length;
 	}
 
@@ -999,7 +999,7 @@ namespace odp
 	internal struct COdpParXmlType
 	{
 		internal COdpParBase parameter;
-		internal unsafe NativeValue32* value;
+		internal unsafe basic_string* value;
 		internal fd xmlType;
 		internal fe xmlStream;
 	}

@@ -1,4 +1,4 @@
-// Stand-in for the C++ runtime's std::string as the module uses it: NativeValue32 holds the
+// Stand-in for the C++ runtime's std::string as the module uses it: basic_string holds the
 // characters, their count and the capacity; DisposeString releases them, InitStringCopy copies
 // another string, AssignCString assigns a copy of a C string.
 using System;
@@ -10,7 +10,7 @@ namespace std
 {
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
-	internal struct NativeValue32
+	internal struct basic_string
 	{
 		internal unsafe sbyte* data;
 		internal ulong size;
@@ -20,16 +20,16 @@ namespace std
 
 internal partial class Module1
 {
-	internal unsafe static void DisposeString(NativeValue32* self)
+	internal unsafe static void DisposeString(basic_string* self)
 	{
 		if (self->data != null)
 		{
 			DeallocateAligned(self->data, self->capacity + 1);
 		}
-		*self = default(NativeValue32);
+		*self = default(basic_string);
 	}
 
-	internal unsafe static NativeValue32* InitStringCopy(NativeValue32* self, NativeValue32* _Right)
+	internal unsafe static basic_string* InitStringCopy(basic_string* self, basic_string* _Right)
 	{
 		ulong capacity = _Right->size;
 		sbyte* data = AllocateWithGrowth(null, &capacity);
@@ -41,9 +41,9 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static NativeValue32* AssignCString(NativeValue32* self, sbyte* _Ptr)
+	internal unsafe static basic_string* AssignCString(basic_string* self, sbyte* _Ptr)
 	{
-		NativeValue32 text = default(NativeValue32);
+		basic_string text = default(basic_string);
 		text.data = _Ptr;
 		text.size = (ulong)MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)_Ptr).Length;
 		return AssignStringHandle(self, &text);

@@ -24,14 +24,14 @@ namespace Program.Tests
             return Marshal.PtrToStringAnsi((IntPtr)text);
         }
 
-        static string Text(NativeValue32* value)
+        static string Text(basic_string* value)
         {
             return Encoding.ASCII.GetString((byte*)value->data, (int)value->size);
         }
 
-        static NativeValue32* NativeString(string text)
+        static basic_string* NativeString(string text)
         {
-            var value = (NativeValue32*)Marshal.AllocHGlobal(sizeof(NativeValue32));
+            var value = (basic_string*)Marshal.AllocHGlobal(sizeof(basic_string));
             *value = default;
             Module1.CopyToNativeString(text, value);
             return value;
@@ -123,7 +123,7 @@ namespace Program.Tests
             Assert.Equal(3L, pChar->length);
             Assert.Equal((1, 12), (Module1.GetCharOdpType(pChar), Module1.GetCharSqlType(pChar)));
 
-            NativeValue32* text = NativeString("text");
+            basic_string* text = NativeString("text");
             var pString = (COdpParString*)Module1.CreateStringParameter(statement, text, 4, Name("p_string"), type, &indicator);
             Assert.True(pString->value == text);
             Assert.Equal(4L, pString->length);

@@ -19,13 +19,13 @@ namespace Program.Tests
         [InlineData("text for the native side")]
         public unsafe void StringIsCopiedIntoNativeString(string text)
         {
-            NativeValue32 copied = default;
+            basic_string copied = default;
             Module1.CopyToNativeString("an earlier value", &copied);
             Module1.CopyToNativeString(text, &copied);
-            NativeValue32 converted = default;
+            basic_string converted = default;
             Module1.ConvertToString(text, &converted);
 
-            foreach (NativeValue32 value in new[] { copied, converted })
+            foreach (basic_string value in new[] { copied, converted })
             {
                 Assert.Equal(Encoding.ASCII.GetBytes(text), new ReadOnlySpan<byte>(value.data, (int)value.size).ToArray());
                 Assert.Equal(0, value.data[value.size]);
