@@ -842,7 +842,7 @@ internal partial class Module1
 	internal unsafe static ulong GetMaxStringSize(basic_string* self)
 	{
 		// This limit equals long.MaxValue (2^63 - 1) and does not depend on self.
-		return 9223372036854775807uL;
+		return long.MaxValue;
 	}
 
 	internal unsafe static void* AllocateAligned(ulong _Bytes)
@@ -1189,7 +1189,7 @@ internal partial class Module1
 			}
 			// The previous target is disposed before the new one is stored. The handle owns its
 			// object, so callers must not dispose a value after passing it in here.
-			if ((byte)num2 != 0)
+			if (num2 != 0)
 			{
 				OracleParameter oracleParameter = GetParameterFromHandle((cw*)self);
 				if (oracleParameter != null)
@@ -1314,7 +1314,7 @@ internal partial class Module1
 			{
 				num2 = 1;
 			}
-			if ((byte)num2 != 0)
+			if (num2 != 0)
 			{
 				OracleClob oracleClob = GetClobFromHandle((ek*)self);
 				if (oracleClob != null)
@@ -1514,7 +1514,7 @@ internal partial class Module1
 			{
 				num2 = 1;
 			}
-			if ((byte)num2 != 0)
+			if (num2 != 0)
 			{
 				OracleBlob oracleBlob = GetBlobFromHandle((ey*)self);
 				if (oracleBlob != null)
@@ -1771,7 +1771,7 @@ internal partial class Module1
 			{
 				num2 = 1;
 			}
-			if ((byte)num2 != 0)
+			if (num2 != 0)
 			{
 				OracleXmlType oracleXmlType = GetXmlTypeFromHandle((ff*)self);
 				if (oracleXmlType != null)
@@ -1817,7 +1817,7 @@ internal partial class Module1
 			{
 				num2 = 1;
 			}
-			if ((byte)num2 != 0)
+			if (num2 != 0)
 			{
 				OracleTransaction oracleTransaction = GetTransactionFromHandle((fq*)self);
 				if (oracleTransaction != null)
@@ -1919,7 +1919,7 @@ internal partial class Module1
 			{
 				num2 = 1;
 			}
-			if ((byte)num2 != 0)
+			if (num2 != 0)
 			{
 				OracleConnection oracleConnection = GetConnectionFromHandle((fr*)self);
 				if (oracleConnection != null)
@@ -2727,7 +2727,7 @@ internal partial class Module1
 			{
 				num2 = 1;
 			}
-			if ((byte)num2 != 0)
+			if (num2 != 0)
 			{
 				OracleDataReader oracleDataReader = GetDataReaderFromHandle((hk*)self);
 				if (oracleDataReader != null)
@@ -2742,17 +2742,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsDataReaderNull(hj* self)
 	{
-		int num;
-		if (GetDataReaderFromHandle((hk*)self) == null)
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		// Returns true when no reader is held. The intermediate num is 1 when a reader is present.
-		return (byte)num == 0;
+		// Returns true when no reader is held.
+		return GetDataReaderFromHandle((hk*)self) == null;
 	}
 
 	/// <summary>
@@ -2771,7 +2762,7 @@ internal partial class Module1
 			{
 				num2 = 1;
 			}
-			if ((byte)num2 != 0)
+			if (num2 != 0)
 			{
 				OracleCommand oracleCommand = GetCommandFromHandle((fp*)self);
 				if (oracleCommand != null)
@@ -2786,32 +2777,14 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsCommandNull(fl* self)
 	{
-		int num;
-		if (GetCommandFromHandle((fp*)self) == null)
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return (byte)num == 0;
+		return GetCommandFromHandle((fp*)self) == null;
 	}
 
 	internal unsafe static string GetCommandBoolString(fl* self)
 	{
-		int num;
-		if (GetCommandFromHandle((fp*)self) == null)
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
 		string result;
 		// Chooses one of two shared strings, depending on whether a command is held.
-		if ((byte)num != 0)
+		if (GetCommandFromHandle((fp*)self) != null)
 		{
 			result = _detail_class._safe_true;
 		}
@@ -2959,20 +2932,11 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ShouldRunExitCallbacks()
 	{
-		int num;
 		// Returns true in two cases. In the first, HasProcessPart holds and isProcessInitialized is
 		// clear. In the second, HasNativePart holds, isNativeInitializedByModule is clear and
 		// native startup has not begun. Both conditions use only flags that
 		// RunExitCallbackAndCleanup resets.
-		if ((HasProcessPart() && !isProcessInitialized) || (HasNativePart() && !isNativeInitializedByModule && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized))
-		{
-			num = 1;
-		}
-		else
-		{
-			num = 0;
-		}
-		return (byte)num != 0;
+		return (HasProcessPart() && !isProcessInitialized) || (HasNativePart() && !isNativeInitializedByModule && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -3240,16 +3204,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static bool HasThreadData()
 	{
-		int num;
-		if (GetThreadDataObject() == null)
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return (byte)num != 0;
+		return GetThreadDataObject() != null;
 	}
 
 	[SecurityCritical]
